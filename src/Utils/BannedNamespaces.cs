@@ -8,15 +8,16 @@ namespace CleanStackTrace.Utils;
 public static class BannedNamespaces
 {
     /// <summary>
-    /// Framework namespaces; none of them may match an exception's header line.
+    /// Framework namespaces, each behind the "at " of a frame line, so that none matches an
+    /// exception's header line such as "System.Threading.Tasks.TaskCanceledException: ...".
     /// </summary>
     internal static readonly string[] BannedNamespacesList =
     [
-        "System.Runtime.CompilerServices",
-        "System.Runtime.ExceptionServices",
-        "System.Threading.Tasks",
-        "System.Threading.ExecutionContext",
-        "Microsoft.AspNetCore",
+        "at System.Runtime.CompilerServices.",
+        "at System.Runtime.ExceptionServices.",
+        "at System.Threading.Tasks.",
+        "at System.Threading.ExecutionContext.",
+        "at Microsoft.AspNetCore.",
     ];
 
     /// <summary>
