@@ -23,7 +23,7 @@ internal static partial class RegexPatterns
     /// A compiler-generated method such as ".&lt;Main&gt;d__0.MoveNext() in ..." or ".&lt;&gt;c.&lt;Run&gt;b__2_0() in ...";
     /// group 1 is the method name, group 2 the generated part, group 3 what follows after a space.
     /// </summary>
-    [GeneratedRegex(@"\.(?:<>c\w*\.)?<(\w+)>(\w+(?:\.MoveNext)?)\(\) ?(.*)")]
+    [GeneratedRegex(@"\.(?:<>c\w*\.)?<(\w+)>(\w+(?:\.MoveNext)?)\([^)]*\) ?(.*)")]
     internal static partial Regex GeneratedMethodNames();
 
     /// <summary>

@@ -17,6 +17,7 @@ public static class BannedNamespaces
         "at System.Runtime.ExceptionServices.",
         "at System.Threading.Tasks.",
         "at System.Threading.ExecutionContext.",
+        "at System.Linq.",
         "at Microsoft.AspNetCore.",
     ];
 
