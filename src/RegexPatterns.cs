@@ -29,13 +29,13 @@ internal static partial class RegexPatterns
     /// <summary>
     /// A namespace-qualified exception type; group 1 is the namespace, group 2 the type name.
     /// </summary>
-    [GeneratedRegex(@"((?:\w+\.)+)(\w+Exception)(?=:|$)")]
+    [GeneratedRegex(@"((?:\w+\.)+)(\w*Exception)(?=:|$)")]
     internal static partial Regex ExceptionType();
 
     /// <summary>
     /// An exception type name (group 1) and its colon, or the line's end (group 2).
     /// </summary>
-    [GeneratedRegex(@"(\w+Exception)(:|$)")]
+    [GeneratedRegex(@"(\w*Exception)(:|$)")]
     internal static partial Regex ExceptionName();
 
     /// <summary>
