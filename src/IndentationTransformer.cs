@@ -10,8 +10,7 @@ internal class IndentationTransformer : IStackTraceLinesTransformer
 {
     public IEnumerable<string> Apply(IEnumerable<string> lines)
     {
-        // The indent only ever grows, so every later line keeps at least the deepest indent seen
-        // so far.
+        // The indent grows at each inner exception and returns to the outer depth after its end marker.
         int indentLevel = 0;
 
         foreach (string line in lines)
@@ -26,12 +25,11 @@ internal class IndentationTransformer : IStackTraceLinesTransformer
                 // gets 2 spaces.
                 processedLine = new string(' ', indentLevel) + line;
             }
-            else if (line.Contains("--- End"))
+            else if (line.Contains("--- End of inner exception"))
             {
-                // Increase indentation for the "--- End..." line so it aligns with the inner exception
-                indentLevel += 2;
-                // After one inner error and its end marker the level is 4, not back to 0.
+                // The "--- End..." line aligns with the inner exception; the lines after it return to the outer depth
                 processedLine = new string(' ', indentLevel) + line;
+                indentLevel -= 2;
             }
             else
             {

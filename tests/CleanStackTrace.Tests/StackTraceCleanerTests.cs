@@ -21,6 +21,7 @@ public class StackTraceCleanerTests
            at MyApp.Services.Calculator.Divide(Int32 a, Int32 b) in /home/dev/src/MyApp/Services/Calculator.cs:line 42
            at MyApp.Services.Calculator.<>c.<Run>b__2_0() in /home/dev/src/MyApp/Services/Calculator.cs:line 17
            at lambda_method12(Closure, Object)
+        --- End of stack trace from previous location ---
            at System.Runtime.CompilerServices.TaskAwaiter.ThrowForNonSuccess(Task task)
            --- End of inner exception stack trace ---
            at MyApp.Program.<Main>d__0.MoveNext() in /home/dev/src/MyApp/Program.cs:line 12
@@ -36,7 +37,7 @@ public class StackTraceCleanerTests
             "  ArgumentException: Bad value (Parameter 'x')",
             "     Calculator.Divide(Int32 a, Int32 b) in Calculator.cs:line 42",
             "     Calculator.Run() in Calculator.cs:line 17",
-            "       Program.Main() in Program.cs:line 12"), Uncoloured(cleaned));
+            "   Program.Main() in Program.cs:line 12"), Uncoloured(cleaned));
         Assert.Contains("\x1b[31mArgumentException\x1b[0m:", cleaned);
         Assert.Contains("\x1b[34mCalculator\x1b[0m.\x1b[36mDivide\x1b[0m(", cleaned);
         Assert.Contains("\x1b[33mline 42\x1b[0m", cleaned);
