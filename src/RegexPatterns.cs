@@ -55,4 +55,10 @@ internal static partial class RegexPatterns
     /// </summary>
     [GeneratedRegex(@"line (\d+)")]
     internal static partial Regex LineNumber();
+
+    /// <summary>
+    /// The "at " marker at the start of a frame line, after its indentation (group 1).
+    /// </summary>
+    [GeneratedRegex(@"^(\s*)at ")]
+    internal static partial Regex AtMarker();
 }

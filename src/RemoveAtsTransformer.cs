@@ -8,7 +8,7 @@ namespace CleanStackTrace.Transformers;
 internal class RemoveAtsTransformer : IStackTraceLineTransformer
 {
     /// <summary>
-    /// Every "at " occurrence is removed, including inside names, such as "Format " in a message.
+    /// Only the leading "at " marker is removed, not "at " inside names or messages.
     /// </summary>
-    public string Apply(string line) => line.Replace("at ", "");
+    public string Apply(string line) => RegexPatterns.AtMarker().Replace(line, "$1");
 }

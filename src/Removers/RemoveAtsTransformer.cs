@@ -8,7 +8,7 @@ namespace CleanStackTrace.Transformers.Removers;
 public class RemoveAtsTransformer : IStackTraceLineTransformer
 {
     /// <summary>
-    /// Removes every "at " occurrence, including inside names, not just the leading marker.
+    /// Removes only the leading "at " marker, not "at " inside names or messages.
     /// </summary>
-    public string Apply(string line) => line.Replace("at ", "");
+    public string Apply(string line) => RegexPatterns.AtMarker().Replace(line, "$1");
 }

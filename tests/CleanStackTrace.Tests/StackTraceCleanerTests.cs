@@ -16,7 +16,7 @@ public class StackTraceCleanerTests
     private static string Uncoloured(string text) => Regex.Replace(text, @"\x1b\[\d+m", "");
 
     private const string NestedTrace = """
-        System.InvalidOperationException: Outer failed
+        System.InvalidOperationException: Outer failed at step 2
          ---> System.ArgumentException: Bad value (Parameter 'x')
            at MyApp.Services.Calculator.Divide(Int32 a, Int32 b) in /home/dev/src/MyApp/Services/Calculator.cs:line 42
            at MyApp.Services.Calculator.<>c.<Run>b__2_0() in /home/dev/src/MyApp/Services/Calculator.cs:line 17
@@ -33,7 +33,7 @@ public class StackTraceCleanerTests
         string cleaned = StackTraceCleaner.Clean(NestedTrace);
 
         Assert.Equal(Lines(
-            "InvalidOperationException: Outer failed",
+            "InvalidOperationException: Outer failed at step 2",
             "  ArgumentException: Bad value (Parameter 'x')",
             "     Calculator.Divide(Int32 a, Int32 b) in Calculator.cs:line 42",
             "     Calculator.Run() in Calculator.cs:line 17",
@@ -65,7 +65,7 @@ public class StackTraceCleanerTests
     [Fact]
     public void PublicRemoveAtsTransformerRemovesTheAtMarker()
     {
-        Assert.Equal("   Foo.Bar()", new RemoveAtsTransformer().Apply("   at Foo.Bar()"));
+        Assert.Equal("   Report.Export(ExportFormat format)", new RemoveAtsTransformer().Apply("   at Report.Export(ExportFormat format)"));
     }
 
     [Fact]
