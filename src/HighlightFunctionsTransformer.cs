@@ -19,6 +19,6 @@ internal class HighlightFunctionsTransformer : IStackTraceLineTransformer
             return line;
 
         // The dot is written before the colour code, so it stays uncoloured.
-        return RegexPatterns.FunctionFirm().Replace(line, $".{ColorStart}$1{ColorEnd}");
+        return RegexPatterns.FunctionName().Replace(line, $".{ColorStart}$1{ColorEnd}");
     }
 }

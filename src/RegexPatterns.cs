@@ -48,7 +48,7 @@ internal static partial class RegexPatterns
     /// The dot before a method name and the name (group 1) right before "(".
     /// </summary>
     [GeneratedRegex(@"\.(\w+)(?=\()")]
-    internal static partial Regex FunctionFirm();
+    internal static partial Regex FunctionName();
 
     /// <summary>
     /// "line N"; group 1 is the number.
