@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CleanStackTrace.Interfaces;
+using CleanStackTrace.Utils;
 
 namespace CleanStackTrace.Transformers;
 
@@ -13,5 +14,5 @@ internal class RemoveLineOfCustomBannedNamespacesTransformer : IStackTraceLineTr
     /// Same substring rule as the built-in list; an empty entry would match every line.
     /// </summary>
     public string Apply(string line) =>
-        CleanStackTrace.Utils.BannedNamespaces.CustomBannedNamespacesList.Any(ns => line.Contains(ns, StringComparison.Ordinal)) ? null : line;
+        BannedNamespaces.CustomBannedNamespacesList.Any(ns => line.Contains(ns, StringComparison.Ordinal)) ? null : line;
 }
